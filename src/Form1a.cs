@@ -203,7 +203,7 @@ namespace FragmentationAnalyzer
 			{
 				var config = new Configuration()
 				{
-					AuthenticationType =_AuthenticationTypeCmBx.SelectedIndex == 0 ? AuthenticationTypeEnum.Windows : AuthenticationTypeEnum.SQL,
+					AuthenticationType =_AuthenticationTypeCmBx.SelectedIndex == 0 ? AuthenticationTypeEnum.WindowsAuthentication : AuthenticationTypeEnum.SQLServerAuthentication,
 					Password = _PasswordTxBx.Text,
 					RememberPassword = _RememberPasswordChkBx.Checked,
 					ServerName = _ServerNameCmBx.Text,
@@ -949,7 +949,7 @@ namespace FragmentationAnalyzer
 					// Index 0 of the authentication box is Windows and index 1 is SQL. Changing
 					// the index fires the switch handlers, which clear the login fields, so the
 					// login and password are set after this line.
-					_AuthenticationTypeCmBx.SelectedIndex = (server.AuthenticationType == AuthenticationTypeEnum.Windows) ? 0 : 1;
+					_AuthenticationTypeCmBx.SelectedIndex = (server.AuthenticationType == AuthenticationTypeEnum.WindowsAuthentication) ? 0 : 1;
 					_LoginTxBx.Text = server.UserName;
 					_PasswordTxBx.Text = server.Password;
 					// The remember box is checked only when a stored password exists.
