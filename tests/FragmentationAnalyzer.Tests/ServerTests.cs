@@ -65,7 +65,7 @@ namespace FragmentationAnalyzer.Tests
         }
 
         [Fact]
-        public void AnalysisFillsTheGridSortedByTableWithColouredBars()
+        public void AnalysisFillsTheGridSortedByTableWithBarsInTheThresholdsColours()
         {
             Ui.Run(form =>
             {
@@ -75,20 +75,32 @@ namespace FragmentationAnalyzer.Tests
                     "sales.Orders|PK_Orders|Clustered Index|800|46 %|90 %",
                     "sales.Orders|IX_Orders_Date|Non Clustered Index|16|12 %|0 %" }, Analyse(form, "Shop", AllTables));
 
-                var grid = Ui.Get<DataGridView>(form, "dataGridViewX1");
-                grid.ClearSelection();
-                using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
-                {
-                    grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-                    var column = grid.Columns["Fragmentation"].Index;
-                    var colours = Enumerable.Range(0, 3).Select(row =>
-                    {
-                        var cell = grid.GetCellDisplayRectangle(column, row, false);
-                        return bitmap.GetPixel(cell.X + cell.Width / 2, cell.Y + 4).ToArgb();
-                    });
-                    Assert.Equal(new[] { System.Drawing.Color.LimeGreen.ToArgb(), System.Drawing.Color.Red.ToArgb(), System.Drawing.Color.Yellow.ToArgb() }, colours);
-                }
+                var green = System.Drawing.Color.LimeGreen.ToArgb();
+                var yellow = System.Drawing.Color.Yellow.ToArgb();
+                var red = System.Drawing.Color.Red.ToArgb();
+                Assert.Equal(new[] { green, red, yellow }, FragmentationColours(form));
+                Ui.Edit(form, "_WarningFragmentationThresholdTxBx", "3 - 10 %");
+                Assert.Equal(new[] { yellow, red, red }, FragmentationColours(form));
             });
+        }
+
+        /// <summary>
+        /// The colour of the bar in each row's Frag % cell, as the grid draws it.
+        /// </summary>
+        static IEnumerable<int> FragmentationColours(Form1a form)
+        {
+            var grid = Ui.Get<DataGridView>(form, "dataGridViewX1");
+            grid.ClearSelection();
+            using (var bitmap = new System.Drawing.Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                var column = grid.Columns["Fragmentation"].Index;
+                return Enumerable.Range(0, grid.Rows.Count).Select(row =>
+                {
+                    var cell = grid.GetCellDisplayRectangle(column, row, false);
+                    return bitmap.GetPixel(cell.X + cell.Width / 2, cell.Y + 4).ToArgb();
+                }).ToList();
+            }
         }
 
         [Fact]

@@ -5,17 +5,6 @@ namespace FragmentationAnalyzer.Tests
 {
     public class ThresholdTests
     {
-        /// <summary>
-        /// Enters a threshold box, types the text and leaves it, as a user does.
-        /// </summary>
-        static void Edit(Form1a form, string box, string text)
-        {
-            var t = Ui.Get<TextBox>(form, box);
-            Ui.Raise(t, "Enter");
-            t.Text = text;
-            Ui.Raise(t, "Leave");
-        }
-
         static string[] Boxes(Form1a form)
         {
             return new[] { Ui.Get<TextBox>(form, "_NormalFragmentationThresholdTxBx").Text, Ui.Get<TextBox>(form, "_WarningFragmentationThresholdTxBx").Text,
@@ -27,11 +16,11 @@ namespace FragmentationAnalyzer.Tests
         {
             Ui.Run(form =>
             {
-                Edit(form, "_WarningFragmentationThresholdTxBx", "5 - 20 %");
+                Ui.Edit(form, "_WarningFragmentationThresholdTxBx", "5 - 20 %");
                 Assert.Equal(new[] { "0 - 5 %", "5 - 20 %", "20 - 100 %" }, Boxes(form));
-                Edit(form, "_NormalFragmentationThresholdTxBx", "0-15");
+                Ui.Edit(form, "_NormalFragmentationThresholdTxBx", "0-15");
                 Assert.Equal(new[] { "0 - 15 %", "15 - 20 %", "20 - 100 %" }, Boxes(form));
-                Edit(form, "_CriticalFragmentationThresholdTxBx", "40 - 100 %");
+                Ui.Edit(form, "_CriticalFragmentationThresholdTxBx", "40 - 100 %");
                 Assert.Equal(new[] { "0 - 15 %", "15 - 40 %", "40 - 100 %" }, Boxes(form));
             });
         }
@@ -46,7 +35,7 @@ namespace FragmentationAnalyzer.Tests
         {
             Ui.Run(form =>
             {
-                Edit(form, "_WarningFragmentationThresholdTxBx", text);
+                Ui.Edit(form, "_WarningFragmentationThresholdTxBx", text);
                 Assert.Equal(new[] { "0 - 10 %", "10 - 30 %", "30 - 100 %" }, Boxes(form));
             });
         }
@@ -57,8 +46,8 @@ namespace FragmentationAnalyzer.Tests
             Ui.Run(form =>
             {
                 // Warning must stay below critical (30), and critical above warning (10).
-                Edit(form, "_NormalFragmentationThresholdTxBx", "0 - 35 %");
-                Edit(form, "_CriticalFragmentationThresholdTxBx", "5 - 100 %");
+                Ui.Edit(form, "_NormalFragmentationThresholdTxBx", "0 - 35 %");
+                Ui.Edit(form, "_CriticalFragmentationThresholdTxBx", "5 - 100 %");
                 Assert.Equal(new[] { "0 - 10 %", "10 - 30 %", "30 - 100 %" }, Boxes(form));
             });
         }

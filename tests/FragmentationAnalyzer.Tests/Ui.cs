@@ -98,6 +98,17 @@ namespace FragmentationAnalyzer.Tests
             Call(control, "On" + name, e ?? EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Enters a text box, types the text and leaves it, as a user does.
+        /// </summary>
+        public static void Edit(Form1a form, string box, string text)
+        {
+            var t = Get<TextBox>(form, box);
+            Raise(t, "Enter");
+            t.Text = text;
+            Raise(t, "Leave");
+        }
+
         public static void PumpUntil(Func<bool> done)
         {
             var end = DateTime.Now.AddSeconds(30);
