@@ -3,7 +3,7 @@
 # program from its own folder. Under Xvfb where there is no display.
 set -euo pipefail
 cd "$(dirname "$0")"
-[ -f src/bin/Debug/net48/FragmentationAnalyzer.exe ] || dotnet build FragmentationAnalyzer.slnx -v q -nologo
+dotnet build FragmentationAnalyzer.slnx -v q -nologo
 mono stubs/SqlServer/bin/Debug/net48/SqlServerStandIn.exe "${PORT:-14330}" &
 server=$!
 trap 'kill $server' EXIT
