@@ -84,10 +84,8 @@ namespace SqlServerStandIn
                 return IndexListOf(FindTable(database, Unescape(m.Groups[2].Value)));
             if ((m = PhysicalStatsByTable.Match(sql)).Success)
             {
-                var db = FindDatabase(Unescape(m.Groups[1].Value));
-                string name = Unescape(m.Groups[2].Value);
-                string prefix = Unescape(m.Groups[1].Value) + ".";
-                var table = db != null && name.StartsWith(prefix, StringComparison.OrdinalIgnoreCase) ? FindTable(db, name.Substring(prefix.Length)) : null;
+                string dbName = Unescape(m.Groups[1].Value), name = Unescape(m.Groups[2].Value);
+                var table = name.StartsWith(dbName + ".", StringComparison.OrdinalIgnoreCase) ? FindTable(FindDatabase(dbName), name.Substring(dbName.Length + 1)) : null;
                 return Fragmentation(table, null, false);
             }
             if ((m = PhysicalStatsByIndex.Match(sql)).Success)

@@ -74,7 +74,11 @@ namespace SqlServerStandIn
                             reply.Done(0, 0);
                         }
                         else if (type == SqlBatch)
-                            Answer(reply, session, Encoding.Unicode.GetString(message, BitConverter.ToInt32(message, 0), message.Length - BitConverter.ToInt32(message, 0)));
+                        {
+                            // The SQL text follows the ALL_HEADERS block, whose first 4 bytes give its length.
+                            int headers = BitConverter.ToInt32(message, 0);
+                            Answer(reply, session, Encoding.Unicode.GetString(message, headers, message.Length - headers));
+                        }
                         else if (type == Attention)
                             reply.Done(DoneAttention, 0);
                         else

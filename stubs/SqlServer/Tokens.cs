@@ -27,12 +27,12 @@ namespace SqlServerStandIn
         /// </summary>
         public void PreLoginResponse(string productVersion)
         {
-            var options = new[] { new byte[] { 0 }, new byte[] { 1 }, new byte[] { 2 }, new byte[] { 4 } };
+            var options = new byte[] { 0, 1, 2, 4 };
             var values = new[] { Version(productVersion, true), new byte[] { 2 }, new byte[] { 0 }, new byte[] { 0 } };
             int offset = options.Length * 5 + 1;
             for (int i = 0; i < options.Length; i++)
             {
-                w.Write(options[i][0]);
+                w.Write(options[i]);
                 w.Write(new[] { (byte)(offset >> 8), (byte)offset, (byte)0, (byte)values[i].Length });
                 offset += values[i].Length;
             }
