@@ -13,4 +13,4 @@ dotnet build FragmentationAnalyzer.slnx -v q -nologo
 out=tests/FragmentationAnalyzer.Tests/bin/Debug/net48
 cp "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/* "$out"
 cd "$out"
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe FragmentationAnalyzer.Tests.dll
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe FragmentationAnalyzer.Tests.dll -noappdomain
