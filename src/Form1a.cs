@@ -870,7 +870,10 @@ namespace FragmentationAnalyzer
 
         private void AnalysisWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            Thread.CurrentThread.Name = "AnalysisWorker";
+            // A pool thread keeps the name that an earlier worker gave it, and a name can be set
+            // only once.
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = "AnalysisWorker";
             using (var ec = Log.InfoCall("AnalysisWorker_DoWork"))
             {
                 var o = e.Argument as object[];
@@ -881,6 +884,15 @@ namespace FragmentationAnalyzer
 
 		private void AnalysisWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			// A failed analysis leaves the grid as it was and says why.
+			if (e.Error != null)
+			{
+				Log.Error(e.Error);
+				MessageBox.Show(this, e.Error.Message, "Analysis failure", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				_GetDataBtn.Enabled = true;
+				_LoadingPnl.Visible = false;
+				return;
+			}
 			// The widths are read before FillGrid rebinds the grid. This assumes the grid already
 			// has at least six columns, which Form1_Load sets up.
 			var colWidths = SaveColumnWidths();
@@ -997,7 +1009,8 @@ namespace FragmentationAnalyzer
 
 		private void DatabaseListWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Thread.CurrentThread.Name = "DatabaseListWorker";
+			if (Thread.CurrentThread.Name == null)
+				Thread.CurrentThread.Name = "DatabaseListWorker";
 			using (var ec = Log.InfoCall("DataBaseListWorker_DoWork"))
 			{
 				e.Result = SQLhelper.GetDatabases(e.Argument as SqlConnection);
@@ -1042,6 +1055,7 @@ namespace FragmentationAnalyzer
 						var msg = string.Format("Failed to connect to SQL Server '{0}'.  Please ensure that server\\instance and credentials are correct.",
 							conn.DataSource);
 						MessageBox.Show(this, msg, "Connection failure", MessageBoxButtons.OK, MessageBoxIcon.Warning); 
+						ResetTableDropDown();
 					}
 				}
 			}
@@ -1049,7 +1063,8 @@ namespace FragmentationAnalyzer
 
 		private void TableListWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			Thread.CurrentThread.Name = "TableListWorker";
+			if (Thread.CurrentThread.Name == null)
+				Thread.CurrentThread.Name = "TableListWorker";
 			using (var ec = Log.InfoCall("TableListWorker_DoWork"))
 			{
 			    var o = e.Argument as object[];
@@ -1125,9 +1140,10 @@ namespace FragmentationAnalyzer
 				int low, high;
 				if (ValidateFragmentationThresholdString(_WarningFragmentationThresholdTxBx.Text, out low, out high))
 				{
-					// Warning is set before critical, so a range that moves both upward is checked
-					// against the old critical. For example, with 10/30, entering "35 - 50"
-					// rejects 35 because it is not below 30, then sets critical to 50.
+					// A range that moves both upward sets critical first, so that warning is checked
+					// against the new critical. For example, with 10/30, entering "35 - 50" gives 35/50.
+					if (low >= Criticalthreshold)
+						Criticalthreshold = high;
 					WarningThreshold = low;
 					Criticalthreshold = high;
 					_NormalFragmentationThresholdTxBx.Text = string.Format(_ThresholdFormatString, 0, WarningThreshold);

@@ -262,13 +262,13 @@ namespace FragmentationAnalyzer
                                             "drop table #fraglist ";
         /// <summary>
         /// {2} is the database name used as a literal; OBJECT_ID gets "database.table". Only leaf
-        /// level (index_level = 0) rows are returned.
+        /// level (index_level = 0) rows of IN_ROW_DATA are returned, so LOB pages add no rows.
         /// </summary>
         static string GetFragQuery2005 = "use {0} " + 
                                         "SELECT i.name, i.type, dmf.page_count*8 AS 'size', ROUND(dmf.avg_fragmentation_in_percent,0) AS avg_fragmentation_in_percent, i.fill_factor " + 
                                         "FROM sys.dm_db_index_physical_stats (DB_ID('{2}'), OBJECT_ID('{2}.{1}'), null, null, 'detailed') dmf " + 
                                         "INNER JOIN sys.indexes i on ((i.object_id = dmf.object_id) AND (i.index_id = dmf.index_id)) " +
-                                        "where dmf.index_level = 0";
+                                        "where ((dmf.index_level = 0) AND (dmf.alloc_unit_type_desc = 'IN_ROW_DATA'))";
         
         /// <summary>
         /// Returns null when the query yields no rows; on an error it returns the rows read before

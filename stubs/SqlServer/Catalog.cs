@@ -42,8 +42,8 @@ namespace SqlServerStandIn
     }
 
     /// <summary>
-    /// Type: 0 heap, 1 clustered, 2 nonclustered. Pages are 8 KB leaf pages; Fragmentation is a
-    /// percent. A heap has no name.
+    /// Type: 0 heap, 1 clustered, 2 nonclustered. Pages are 8 KB leaf pages; LobPages are 8 KB
+    /// pages of large-object data; Fragmentation is a percent. A heap has no name.
     /// </summary>
     public class Index
     {
@@ -51,6 +51,7 @@ namespace SqlServerStandIn
         [XmlAttribute] public int IndexId { get; set; }
         [XmlAttribute] public int Type { get; set; }
         [XmlAttribute] public long Pages { get; set; }
+        [XmlAttribute] public long LobPages { get; set; }
         [XmlAttribute] public double Fragmentation { get; set; }
         [XmlAttribute] public int FillFactor { get; set; }
     }

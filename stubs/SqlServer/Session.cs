@@ -43,6 +43,7 @@ namespace SqlServerStandIn
         private static readonly Regex IndexList = new Regex(@"(from sysindexes where id|WHERE dps\.\[object_id\]) = object_id\(" + Literal + @"\)", Options);
         private static readonly Regex PhysicalStatsByTable = new Regex(@"dm_db_index_physical_stats \(DB_ID\(" + Literal + @"\), OBJECT_ID\(" + Literal + @"\)", Options);
         private static readonly Regex PhysicalStatsByIndex = new Regex(@"dm_db_index_physical_stats \(DB_ID\(" + Literal + @"\), (\d+), (\d+),", Options);
+        private static readonly Regex InRowDataOnly = new Regex(@"dmf\.alloc_unit_type_desc = 'IN_ROW_DATA'", Options);
         private static readonly Regex ShowContigByTable = new Regex(@"DBCC SHOWCONTIG \(''((?:[^']|'''')*)''\) WITH ALL_INDEXES", Options);
         private static readonly Regex ShowContigByIndex = new Regex(@"DBCC SHOWCONTIG \((\d+), (\d+)\) WITH TABLERESULTS", Options);
         private static readonly Regex ProductVersion = new Regex(@"^SELECT Left\(cast\(SERVERPROPERTY\('productversion'\) as varchar\), 1\)", Options);
@@ -86,14 +87,14 @@ namespace SqlServerStandIn
             {
                 string dbName = Unescape(m.Groups[1].Value), name = Unescape(m.Groups[2].Value);
                 var table = name.StartsWith(dbName + ".", StringComparison.OrdinalIgnoreCase) ? FindTable(FindDatabase(dbName), name.Substring(dbName.Length + 1)) : null;
-                return Fragmentation(table, null, false);
+                return Fragmentation(table, null, false, !InRowDataOnly.IsMatch(sql));
             }
             if ((m = PhysicalStatsByIndex.Match(sql)).Success)
-                return Fragmentation(FindTable(FindDatabase(Unescape(m.Groups[1].Value)), int.Parse(m.Groups[2].Value)), int.Parse(m.Groups[3].Value), false);
+                return Fragmentation(FindTable(FindDatabase(Unescape(m.Groups[1].Value)), int.Parse(m.Groups[2].Value)), int.Parse(m.Groups[3].Value), false, !InRowDataOnly.IsMatch(sql));
             if ((m = ShowContigByTable.Match(sql)).Success)
-                return Fragmentation(FindTable(database, Unescape(Unescape(m.Groups[1].Value))), null, true);
+                return Fragmentation(FindTable(database, Unescape(Unescape(m.Groups[1].Value))), null, true, false);
             if ((m = ShowContigByIndex.Match(sql)).Success)
-                return Fragmentation(FindTable(database, int.Parse(m.Groups[1].Value)), int.Parse(m.Groups[2].Value), true);
+                return Fragmentation(FindTable(database, int.Parse(m.Groups[1].Value)), int.Parse(m.Groups[2].Value), true, false);
             if (ProductVersion.IsMatch(sql))
                 return Answer(new[] { "version" }, new[] { new[] { FirstCharacter(catalog.ProductVersion) } });
             if ((m = CompatibilityLevel.Match(sql)).Success)
@@ -126,13 +127,16 @@ namespace SqlServerStandIn
         /// <summary>
         /// The leaf level of each index of the table, or of the one index asked for: name, type (the
         /// index id for SHOWCONTIG), size in KB, fragmentation rounded to a whole percent, fill factor.
+        /// With lobData, an index with LobPages also has the leaf row of its LOB_DATA allocation
+        /// unit, as dm_db_index_physical_stats gives it when the query keeps no IN_ROW_DATA filter.
         /// </summary>
-        private static Result Fragmentation(Table table, int? indexId, bool showContig)
+        private static Result Fragmentation(Table table, int? indexId, bool showContig, bool lobData)
         {
             var indexes = table == null ? new Index[0] : table.Indexes.Where(i => indexId == null || i.IndexId == indexId).ToArray();
-            return Answer(new[] { "name", showContig ? "IndexId" : "type", "size", "fragmentation", "fill_factor" }, indexes.Select(i => new[] {
-                NameOf(i), Text(showContig ? i.IndexId : i.Type), Text(i.Pages * 8),
-                Math.Round(i.Fragmentation, 0, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture), Text(i.FillFactor) }));
+            return Answer(new[] { "name", showContig ? "IndexId" : "type", "size", "fragmentation", "fill_factor" }, indexes.SelectMany(i => new[] {
+                new[] { NameOf(i), Text(showContig ? i.IndexId : i.Type), Text(i.Pages * 8),
+                    Math.Round(i.Fragmentation, 0, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture), Text(i.FillFactor) },
+                new[] { NameOf(i), Text(i.Type), Text(i.LobPages * 8), "0", Text(i.FillFactor) } }.Take(lobData && i.LobPages > 0 ? 2 : 1)));
         }
 
         private Database FindDatabase(string name)

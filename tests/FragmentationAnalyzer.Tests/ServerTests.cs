@@ -140,6 +140,10 @@ namespace FragmentationAnalyzer.Tests
                 size.Text = "12x";
                 Assert.Equal(new[] { "Invalid # of KB" }, Ui.MessageBoxes(() => Ui.Raise(size, "Leave")));
                 Assert.Equal("", size.Text);
+                // A worker that throws is reported, and the grid is not filled from its results.
+                button.Enabled = false;
+                Assert.Equal(new[] { "Analysis failure" }, Ui.MessageBoxes(() => Ui.Call(form, "AnalysisWorker_RunWorkerCompleted", null,
+                    new System.ComponentModel.RunWorkerCompletedEventArgs(null, new System.InvalidOperationException("Thread.Name can only be set once."), false))));
                 Assert.True(button.Enabled);
             });
         }
