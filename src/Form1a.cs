@@ -47,7 +47,7 @@ namespace FragmentationAnalyzer
 			using (Log.InfoCall("Form1a constructor"))
 			{
 				//setup form and controls
-				Text = Constants.ProductName + " v1.0.1102.1";
+				Text = Constants.ProductName + " v" + Constants.VersionNumber;
 				superTabItem4.Text = Constants.ProductName;
 				_AuthenticationTypeCmBx.SelectedIndex = 0;
 				SettingsPath = GetSettingsPath();
