@@ -421,17 +421,14 @@ namespace FragmentationAnalyzer
 			{
 				low = high = 0;
 				var numbers = s.Replace("%", "");
-				string[] n;
 				// A text such as "10 - 30 %" splits into two parts. int.TryParse allows the spaces
 				// around each number. Negative numbers add an extra "-" and are rejected.
-				n = numbers.Split('-');
-				if (n.Length != 2)
+				var parts = numbers.Split('-');
+				if (parts.Length != 2)
 					return false;
-				var v = n[0];
-				var w = n[1];
-				if (!int.TryParse(v, out low))
+				if (!int.TryParse(parts[0], out low))
 					return false;
-				if (!int.TryParse(w, out high))
+				if (!int.TryParse(parts[1], out high))
 					return false;
 				// Equal or reversed bounds are rejected. The caller then puts back the text saved
 				// on Enter.
