@@ -499,7 +499,7 @@ namespace FragmentationAnalyzer
 			using (Log.InfoCall("ResetTableDropDown"))
 			{
 				// Tables can only be listed once a database has been chosen.
-				_TableCmBx.Enabled = _DatabaseCmBx.SelectedItem == null ? false : true;
+				_TableCmBx.Enabled = _DatabaseCmBx.SelectedItem != null;
 				_RefreshTableListBtn.Enabled = _TableCmBx.Enabled;
 				_TableCmBx.BeginUpdate();
 				_TableCmBx.Items.Clear();
@@ -978,7 +978,7 @@ namespace FragmentationAnalyzer
             ResetDatabaseDropDown();
 			// The database box is enabled again only when a server name has been typed.
 			// ResetDatabaseDropDown has just enabled it unconditionally.
-			_DatabaseCmBx.Enabled = !String.IsNullOrEmpty(_ServerNameCmBx.Text) ? true : false;
+			_DatabaseCmBx.Enabled = !String.IsNullOrEmpty(_ServerNameCmBx.Text);
 			_RefreshDatabaseListBtn.Enabled = _DatabaseCmBx.Enabled;
 		}
 
