@@ -690,12 +690,7 @@ namespace FragmentationAnalyzer
 				var rc = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y + 2, iWidth, e.CellBounds.Height - 4);
 				var rcBorder = e.CellBounds;
 				rcBorder.Inflate(-2, -2);
-				var fore = (rowSelected)
-					? e.CellStyle.BackColor
-					: // draw selected rows using backcolor (otherwise it would be invisible)
-					e.CellStyle.BackColor;
 				using (var back = new SolidBrush(backColor))
-				using (var foreBrush = new SolidBrush(fore))
 				using (var barbackBrush = new SolidBrush(barBackColor))
 				{
 					e.Graphics.FillRectangle(barbackBrush, rcBorder);
