@@ -28,7 +28,7 @@ namespace FragmentationAnalyzer
 		private string SettingsPath;
 		private string ServersFile;
 		private SqlConnection _conn;
-		private bool FirstDataLoad;
+		private bool FirstDataLoaded;
 		private int _warningThreshold = 10;
 		private int _criticalthreshold = 30;
 		private string _NormalThesholdTemp;
@@ -891,12 +891,12 @@ namespace FragmentationAnalyzer
 			FillGrid();
 			// Only the first load auto-sizes the columns. Later loads keep whatever widths the
 			// user has set.
-			if (FirstDataLoad)
+			if (FirstDataLoaded)
 				RestoreColumnWidth(colWidths);
 			else
 			{
 				dataGridViewX1.AutoResizeColumns();
-				FirstDataLoad = true;
+				FirstDataLoaded = true;
 			}
 			// The results are cleared only after FillGrid has copied them into a new DataTable.
 			FragmentationResults.Clear();
