@@ -298,7 +298,7 @@ namespace FragmentationAnalyzer
                             {
                                 return null;
                             }
-                            long i;
+                            long indexType;
                             while(reader.Read())
                             {
                                 FragmentationData fd = new FragmentationData();
@@ -307,11 +307,11 @@ namespace FragmentationAnalyzer
                                 // The 2005 query returns a numeric index type (0 heap, 1
                                 // clustered, else nonclustered). A value that does not parse is
                                 // shown as it is.
-                                if(long.TryParse(reader.GetSqlValue(1).ToString(), out i))
+                                if(long.TryParse(reader.GetSqlValue(1).ToString(), out indexType))
                                 {
-                                    if(i == 0)
+                                    if(indexType == 0)
                                         fd.IndexType = "Heap";
-                                    else if(i == 1)
+                                    else if(indexType == 1)
                                         fd.IndexType = "Clustered Index";
                                     else
                                         fd.IndexType = "Non Clustered Index";
@@ -421,17 +421,17 @@ namespace FragmentationAnalyzer
                             {
                                 return null;
                             }
-                            long i2;
+                            long indexType;
                             while(reader.Read())
                             {
                                 FragmentationData fd = new FragmentationData();
                                 fd.TableName = i.TableName.Trim();
                                 fd.IndexName = reader.GetSqlValue(0).ToString().Trim();
-                                if(long.TryParse(reader.GetSqlValue(1).ToString(), out i2))
+                                if(long.TryParse(reader.GetSqlValue(1).ToString(), out indexType))
                                 {
-                                    if(i2 == 0)
+                                    if(indexType == 0)
                                         fd.IndexType = "Heap";
-                                    else if(i2 == 1)
+                                    else if(indexType == 1)
                                         fd.IndexType = "Clustered Index";
                                     else
                                         fd.IndexType = "Non Clustered Index";
